@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using VistaDB;
+using VistaDB.Provider;
+using VistaDB.Diagnostic;
+using jFNCjg3wnxkiFTInOYl;
+
+namespace LicensedExceptions
+{
+    /// <summary>
+    /// LicenseManager uses LicenseEngine to validate this type when an instance is built.
+    /// </summary>
+    [LicenseProvider(typeof(LicenseEngine))]
+    internal class LicensedDatabaseException : VistaDBException
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LicensedDatabaseException(string s) : base(25, s)
+        {
+            // Validation runs after the base constructor has set error code 25 and the message.
+            License license = LicenseManager.Validate(typeof(LicensedDatabaseException));
+        }
+    }
+}
