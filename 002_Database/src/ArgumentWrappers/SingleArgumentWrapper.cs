@@ -2,13 +2,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using VistaDB;
-using VistaDB.Provider;
 using VistaDB.Diagnostic;
-using Zj9nZQtXAxRh63nLP6r;
-using jFNCjg3wnxkiFTInOYl;
-using jQCoXZUoNG6MQJrC5fk;
-using SLZKhbfyXT2BOIhJxOB;
-using meZu7ZUbs0LWA9Py3fo;
 
 namespace ArgumentWrappers
 {
@@ -21,7 +15,7 @@ namespace ArgumentWrappers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SingleArgumentWrapper()
         {
-            License license = LicenseManager.Validate(typeof(SingleArgumentWrapper));
+            License license = LicenseManager.Validate(typeof(SingleArgumentWrapper), this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

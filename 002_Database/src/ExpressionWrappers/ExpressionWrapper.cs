@@ -2,13 +2,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using VistaDB;
-using VistaDB.Provider;
 using VistaDB.Diagnostic;
-using BbqFwSf0I1haf5YKjd1;
-using jFNCjg3wnxkiFTInOYl;
-using Zj9nZQtXAxRh63nLP6r;
-using L4LdZT8cg0kVMdBksI6;
-using SLZKhbfyXT2BOIhJxOB;
 
 namespace ExpressionWrappers
 {
@@ -21,7 +15,7 @@ namespace ExpressionWrappers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ExpressionWrapper()
         {
-            License license = LicenseManager.Validate(typeof(ExpressionWrapper));
+            License license = LicenseManager.Validate(typeof(ExpressionWrapper), this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

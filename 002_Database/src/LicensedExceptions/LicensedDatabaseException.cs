@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using VistaDB;
-using VistaDB.Provider;
 using VistaDB.Diagnostic;
-using jFNCjg3wnxkiFTInOYl;
 
 namespace LicensedExceptions
 {
@@ -18,7 +16,7 @@ namespace LicensedExceptions
         public LicensedDatabaseException(string s) : base(25, s)
         {
             // Validation runs after the base constructor has set error code 25 and the message.
-            License license = LicenseManager.Validate(typeof(LicensedDatabaseException));
+            License license = LicenseManager.Validate(typeof(LicensedDatabaseException), this);
         }
     }
 }

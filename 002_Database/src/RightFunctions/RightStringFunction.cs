@@ -2,11 +2,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using VistaDB;
-using VistaDB.Provider;
 using VistaDB.Diagnostic;
-using Zj9nZQtXAxRh63nLP6r;
-using jFNCjg3wnxkiFTInOYl;
-using t;
 
 namespace RightFunctions
 {
@@ -20,14 +16,14 @@ namespace RightFunctions
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RightStringFunction(ExpressionArgument semanticMetadata) : base(semanticMetadata, 2, true)
         {
-            License license = LicenseManager.Validate(typeof(RightStringFunction));
+            License license = LicenseManager.Validate(typeof(RightStringFunction), this);
             this.ReturnType = VistaDBType.NChar;
             this.ArgumentTypes[0] = VistaDBType.NChar;
             this.ArgumentTypes[1] = VistaDBType.Int;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override object ComputeRightSubstring()
+        protected override object Compute()
         {
             string str = (string)Arguments[0].Value;
             int num = (int)Arguments[1].Value;

@@ -1,11 +1,7 @@
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using VistaDB;
-using VistaDB.Provider;
 using VistaDB.Diagnostic;
-using jFNCjg3wnxkiFTInOYl;
-using cOqr8OwhhRIP2VKxqm;
-using avLCOX9TZrN4ojc9hb;
 
 namespace rm4HF0p2bpWAINscnh
 {

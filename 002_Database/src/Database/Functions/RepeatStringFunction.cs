@@ -11,20 +11,20 @@ namespace Database.Functions
         public RepeatStringFunction(ExpressionArgument argument) : base(argument, 2, true)
         {
             LicenseManager.Validate(typeof(RepeatStringFunction));
-            DkOUNSmvk = VistaDBType.NChar;
-            hgO87ORET[0] = VistaDBType.NChar;
-            hgO87ORET[1] = VistaDBType.Int;
+            ReturnType = VistaDBType.NChar;
+            ArgumentTypes[0] = VistaDBType.NChar;
+            ArgumentTypes[1] = VistaDBType.Int;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override object RepeatValue()
+        protected override object Compute()
         {
             // The count is reduced by one because the result already starts with one copy. For
             // example, a count of 3 gives an extra of 2 and "ab" becomes "ababab".
-            int extra = (int)P9UUf5YgJ[1].Value - 1;
+            int extra = (int)Arguments[1].Value - 1;
             // A count of zero or below gives null rather than an empty string.
             if (extra < 0) return null;
-            string text = (string)P9UUf5YgJ[0].Value;
+            string text = (string)Arguments[0].Value;
             string result = text;
             for (int k = 0; k < extra; k++) result += text;
             return result;

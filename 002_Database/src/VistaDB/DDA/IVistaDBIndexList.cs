@@ -1,0 +1,9 @@
+namespace VistaDB.DDA
+{
+    /// <summary>
+    /// The indexes of a table.
+    /// </summary>
+    internal interface IVistaDBIndexList
+    {
+    }
+}
