@@ -20,6 +20,7 @@ namespace Database.Tests
         {
             Assert.Equal("lo", new RightStringFunction(Operands("hello", 2)).Value);
             Assert.Equal("abc", new RightStringFunction(Operands("abc", 5)).Value);
+            Assert.Equal("", new RightStringFunction(Operands("hello", -1)).Value);
             Assert.Equal(5, new RightStringFunction(Operands("hello", 2)).GetWidth());
         }
 

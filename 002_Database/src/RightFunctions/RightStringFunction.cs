@@ -28,10 +28,14 @@ namespace RightFunctions
             string str = (string)Arguments[0].Value;
             int num = (int)Arguments[1].Value;
             // Clamps the count to the string length, so "abc" with 5 returns "abc" rather than
-            // failing.
+            // failing, and a negative count to zero, so it returns an empty string.
             if (num > str.Length)
             {
                 num = str.Length;
+            }
+            if (num < 0)
+            {
+                num = 0;
             }
             // Start index is length minus count: "hello" with 2 starts at 3 and gives "lo".
             return str.Substring(str.Length - num, num);
