@@ -16,6 +16,6 @@ namespace Database.Cursors
         /// <summary>
         /// Appends a cursor.
         /// </summary>
-        public void rxdpBG6JX(TableCursorBase cursor) => cursors.Add(cursor);
+        public void Add(TableCursorBase cursor) => cursors.Add(cursor);
     }
 }

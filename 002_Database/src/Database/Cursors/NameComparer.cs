@@ -10,7 +10,7 @@ namespace Database.Cursors
         /// <summary>
         /// Compares two names; 0 when they are equal.
         /// </summary>
-        public int LMkJ862rS(string first, string second, bool ignoreCase)
+        public int Compare(string first, string second, bool ignoreCase)
         {
             return string.Compare(first, second, ignoreCase, CultureInfo.InvariantCulture);
         }

@@ -17,6 +17,6 @@ namespace Database.Cursors
         /// <summary>
         /// True when the seek refuses the rows of the cursor with this ordinal.
         /// </summary>
-        public bool J75mPGXUE(int ordinal) => Array.IndexOf(refusedOrdinals, ordinal) >= 0;
+        public bool Refuses(int ordinal) => Array.IndexOf(refusedOrdinals, ordinal) >= 0;
     }
 }

@@ -10,6 +10,6 @@ namespace Database.Cursors
         /// <summary>
         /// The session's comparer of schema and table names.
         /// </summary>
-        public NameComparer gSue2xQOs() => nameComparer;
+        public NameComparer GetNameComparer() => nameComparer;
     }
 }

@@ -145,7 +145,7 @@ namespace Database.Cursors
             ResetActiveIndex();
             // The row is allowed only when no context is given or the context's check on this
             // cursor's ordinal returns false. When it is not allowed, SeekRow is never called.
-            rowAllowed = context == null || !context.J75mPGXUE(Ordinal);
+            rowAllowed = context == null || !context.Refuses(Ordinal);
             // The seek result is combined with the permission, so a refused row always reads as
             // unavailable.
             rowAvailable = rowAllowed && SeekRow();
@@ -275,7 +275,7 @@ namespace Database.Cursors
             // through the session's comparer with the flag set to true.
             if (GetType() != e.GetType()) return false;
             TableCursorBase other = (TableCursorBase)e;
-            return Session.gSue2xQOs().LMkJ862rS(SchemaName, other.SchemaName, true) == 0 && Session.gSue2xQOs().LMkJ862rS(TableName, other.TableName, true) == 0;
+            return Session.GetNameComparer().Compare(SchemaName, other.SchemaName, true) == 0 && Session.GetNameComparer().Compare(TableName, other.TableName, true) == 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -328,7 +328,7 @@ namespace Database.Cursors
                 // Each newly added child becomes the linked cursor of the one before it in the
                 // list, so navigating one cursor moves the rest of the chain after it.
                 if (position > 0) cursors[position - 1].linkedCursor = child;
-                cursors.rxdpBG6JX(child);
+                cursors.Add(child);
                 // After this, position holds the list count, so the next child is linked to this
                 // one.
                 position = cursors.Count;
