@@ -189,43 +189,33 @@ namespace Database.Cursors
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         public string GetSchemaName() => SchemaName;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         public string GetTableName() => TableName;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         public CursorRow GetCurrentRow() => currentRow;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         public int GetOrdinal() => Ordinal;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         public long GetRevision() => Revision;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         public int GetLevel() => Level;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         public int GetOptions() => Options;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         public SessionContext GetSession() => Session;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         public bool IsAutoOpen() => autoOpen;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         public void SetAutoOpen(bool value) => autoOpen = value;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
