@@ -19,9 +19,9 @@ namespace ExpressionWrappers
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Expression WrapExpression(Expression schemaStatement, ExpressionArgument semanticMetadata)
+        public override Expression WrapExpression(Expression expression, ExpressionArgument semanticMetadata)
         {
-            return new WrappedExpression(schemaStatement, semanticMetadata);
+            return new WrappedExpression(expression, semanticMetadata);
         }
     }
 }

@@ -7,6 +7,6 @@ namespace ExpressionWrappers
     /// </summary>
     internal abstract class ExpressionWrapperBase
     {
-        public abstract Expression WrapExpression(Expression schemaStatement, ExpressionArgument semanticMetadata);
+        public abstract Expression WrapExpression(Expression expression, ExpressionArgument semanticMetadata);
     }
 }

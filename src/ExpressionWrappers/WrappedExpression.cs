@@ -7,15 +7,15 @@ namespace ExpressionWrappers
     /// </summary>
     internal class WrappedExpression : Expression
     {
-        private readonly Expression schemaStatement;
+        private readonly Expression expression;
 
-        public WrappedExpression(Expression schemaStatement, ExpressionArgument semanticMetadata)
+        public WrappedExpression(Expression expression, ExpressionArgument semanticMetadata)
         {
-            this.schemaStatement = schemaStatement;
+            this.expression = expression;
         }
 
-        public override object Value => schemaStatement.Value;
+        public override object Value => expression.Value;
 
-        public override int GetWidth() => schemaStatement.GetWidth();
+        public override int GetWidth() => expression.GetWidth();
     }
 }

@@ -13,7 +13,7 @@ namespace LicensedExceptions
     internal class LicensedDatabaseException : VistaDBException
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LicensedDatabaseException(string s) : base(25, s)
+        public LicensedDatabaseException(string message) : base(25, message)
         {
             // Validation runs after the base constructor has set error code 25 and the message.
             License license = LicenseManager.Validate(typeof(LicensedDatabaseException), this);
